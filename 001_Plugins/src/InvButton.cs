@@ -1,0 +1,14 @@
+using Inventor;
+
+namespace Plugins
+{
+    public class InvButton
+    {
+        public Inventor.ButtonDefinition buttonDefinition;
+        public AddInType PlaceType = AddInType.None;
+
+        public InvButton()
+        {
+        }
+    }
+}

@@ -1,0 +1,19 @@
+namespace Inventor
+{
+    using System;
+    using System.Runtime.CompilerServices;
+    using System.Runtime.InteropServices;
+
+    [ComImport, Guid("5DF86020-6B16-11D3-B794-0060B0F159EF"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), TypeIdentifier]
+    public interface ComponentOccurrence
+    {
+        [DispId(0x4001333)]
+        ComponentDefinition Definition { [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x4001333)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+
+        [DispId(0x400135A)]
+        DocumentDescriptor ReferencedDocumentDescriptor { [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x400135A)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+
+        [DispId(0x4001364)]
+        bool Suppressed { [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x4001364)] get; }
+    }
+}

@@ -1,0 +1,24 @@
+using System;
+using System.Runtime.InteropServices;
+using System.CodeDom.Compiler;
+using Microsoft.Win32;
+using System.Collections;
+using System.Collections.Generic;
+using System.Reflection;
+using Inventor;
+
+namespace Inventor
+{
+		[System.Runtime.InteropServices.GuidAttribute("BCDD5058-E7D5-4E88-8EF8-8D6370E0CBA3")]
+		[System.Runtime.InteropServices.ComImport()]
+		[System.Runtime.InteropServices.InterfaceTypeAttribute(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
+		[System.Reflection.DefaultMemberAttribute("Item")]
+		public interface BOMRowsEnumerator : System.Collections.IEnumerable
+		{
+            
+[System.Runtime.InteropServices.DispIdAttribute(-4)]
+[System.Runtime.CompilerServices.MethodImplAttribute((System.Runtime.CompilerServices.MethodImplOptions)(System.Runtime.CompilerServices.MethodImplOptions.InternalCall | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig))]
+			[return: System.Runtime.InteropServices.MarshalAs(UnmanagedType.CustomMarshaler, MarshalType = "System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")] System.Collections.IEnumerator GetEnumerator();
+        }
+		
+}
