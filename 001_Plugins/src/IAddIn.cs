@@ -9,7 +9,10 @@ namespace Plugins
         Button,
         Menu,
         Event,
-        NoUi       
+        NoUi,
+        Standard = Button,
+        kWindow = Button,
+        NoGUI = NoUi
     }
 
     [System.FlagsAttribute]
@@ -18,7 +21,10 @@ namespace Plugins
         None = 0,
         Part = 1,
         Assembly = 2,
-        Drawing = 4
+        Drawing = 4,
+        DataIO = Assembly,
+        Auto = Assembly,
+        kUtilities = Part | Assembly
     }
 
     public interface IAddIn

@@ -5,7 +5,7 @@ namespace Inventor
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
-    [ComImport, Guid("9C88D3A9-C3EB-11D3-B79E-0060B0F159EF"), DefaultMember("Type"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), TypeIdentifier]
+    [ComImport, Guid("9C88D3A9-C3EB-11D3-B79E-0060B0F159EF"), DefaultMember("Type"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface CommandManager
     {
         [DispId(0)]

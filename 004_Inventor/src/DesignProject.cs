@@ -5,7 +5,7 @@ namespace Inventor
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
-    [ComImport, Guid("9A14B139-7101-40B1-BD92-B3F9870DC7F0"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), DefaultMember("Type"), TypeIdentifier]
+    [ComImport, Guid("9A14B139-7101-40B1-BD92-B3F9870DC7F0"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), DefaultMember("Type")]
     public interface DesignProject
     {
         [DispId(0)]

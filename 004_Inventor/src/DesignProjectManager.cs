@@ -5,7 +5,7 @@ namespace Inventor
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
-    [ComImport, Guid("4A60CB5E-1EE8-4180-A801-194704F3021E"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), DefaultMember("Type"), TypeIdentifier]
+    [ComImport, Guid("4A60CB5E-1EE8-4180-A801-194704F3021E"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), DefaultMember("Type")]
     public interface DesignProjectManager
     {
         [DispId(0)]

@@ -4,7 +4,7 @@ namespace Inventor
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
-    [ComImport, InterfaceType(ComInterfaceType.InterfaceIsIDispatch), Guid("D755CFCA-9E02-4A08-AFE8-7178E818C763"), TypeIdentifier]
+    [ComImport, InterfaceType(ComInterfaceType.InterfaceIsIDispatch), Guid("D755CFCA-9E02-4A08-AFE8-7178E818C763")]
     public interface DocumentDescriptor
     {
         [DispId(0x3012A07)]

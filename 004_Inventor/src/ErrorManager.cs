@@ -4,7 +4,7 @@ namespace Inventor
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
-    [ComImport, InterfaceType(ComInterfaceType.InterfaceIsIDispatch), Guid("7B550B22-4519-43D2-9A9E-5EC0D9FFCCD6"), TypeIdentifier]
+    [ComImport, InterfaceType(ComInterfaceType.InterfaceIsIDispatch), Guid("7B550B22-4519-43D2-9A9E-5EC0D9FFCCD6")]
     public interface ErrorManager
     {
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x3015C05)]

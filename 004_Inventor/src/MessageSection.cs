@@ -4,7 +4,7 @@ namespace Inventor
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
-    [ComImport, InterfaceType(ComInterfaceType.InterfaceIsIDispatch), Guid("C7CECA91-B8BD-4C0E-A998-FBFD9BE85416"), TypeIdentifier]
+    [ComImport, InterfaceType(ComInterfaceType.InterfaceIsIDispatch), Guid("C7CECA91-B8BD-4C0E-A998-FBFD9BE85416")]
     public interface MessageSection
     {
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x3015D01)]

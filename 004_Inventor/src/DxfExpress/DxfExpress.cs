@@ -3,6 +3,7 @@ using System.IO;
 using System.ComponentModel.Composition;
 using Inventor;
 using DxfExpress.Properties;
+using Environment = System.Environment;
 
 namespace DxfExpress
 {

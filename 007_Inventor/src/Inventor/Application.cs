@@ -7,16 +7,8 @@ using Inventor;
 
 namespace Inventor
 {
-		[System.Runtime.InteropServices.GuidAttribute("70109AA0-63C1-11D2-B78B-0060B0EC020B")]
-		[System.Runtime.InteropServices.ComImport()]
-		[System.Runtime.InteropServices.InterfaceTypeAttribute(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
-		[System.Reflection.DefaultMemberAttribute("Type")]
-		public interface Application
+		public partial interface Application
 		{
-            
-[System.Runtime.InteropServices.DispIdAttribute(0)]
-			Inventor.ObjectTypeEnum Type { [System.Runtime.CompilerServices.MethodImplAttribute((System.Runtime.CompilerServices.MethodImplOptions)(System.Runtime.CompilerServices.MethodImplOptions.InternalCall | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig))]
-[System.Runtime.InteropServices.DispIdAttribute(0)] get; }
         
 [System.Runtime.InteropServices.DispIdAttribute(50331907)]
 			Inventor.Documents Documents { [System.Runtime.CompilerServices.MethodImplAttribute((System.Runtime.CompilerServices.MethodImplOptions)(System.Runtime.CompilerServices.MethodImplOptions.InternalCall | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig))]
@@ -26,10 +18,6 @@ namespace Inventor
 		Inventor.AssetLibrary ActiveMaterialLibrary { [System.Runtime.CompilerServices.MethodImplAttribute((System.Runtime.CompilerServices.MethodImplOptions)(System.Runtime.CompilerServices.MethodImplOptions.InternalCall | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig))]
 [System.Runtime.InteropServices.DispIdAttribute(50332052)] [return: System.Runtime.InteropServices.MarshalAs(UnmanagedType.Interface)] get; [System.Runtime.CompilerServices.MethodImplAttribute((System.Runtime.CompilerServices.MethodImplOptions)(System.Runtime.CompilerServices.MethodImplOptions.InternalCall | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig))]
 [System.Runtime.InteropServices.DispIdAttribute(50332052)] [param: System.Runtime.InteropServices.MarshalAs(UnmanagedType.Interface)] [param: System.Runtime.InteropServices.InAttribute()] set; }
-        
-[System.Runtime.InteropServices.DispIdAttribute(50331905)]
-			Inventor._Document ActiveDocument { [System.Runtime.CompilerServices.MethodImplAttribute((System.Runtime.CompilerServices.MethodImplOptions)(System.Runtime.CompilerServices.MethodImplOptions.InternalCall | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig))]
-[System.Runtime.InteropServices.DispIdAttribute(50331905)] [return: System.Runtime.InteropServices.MarshalAs(UnmanagedType.Interface)] get; }
         
 [System.Runtime.InteropServices.DispIdAttribute(50331906)]
 			Inventor.DocumentTypeEnum ActiveDocumentType { [System.Runtime.CompilerServices.MethodImplAttribute((System.Runtime.CompilerServices.MethodImplOptions)(System.Runtime.CompilerServices.MethodImplOptions.InternalCall | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig))]

@@ -6,10 +6,7 @@ using Inventor;
 
 namespace Inventor
 {
-		[System.Runtime.InteropServices.GuidAttribute("AA044AA1-D685-11D3-B7A0-0060B0F159EF")]
-		[System.Runtime.InteropServices.InterfaceTypeAttribute(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
-		[System.Runtime.InteropServices.ComImport()]
-		public interface AssemblyComponentDefinition
+		public partial interface AssemblyComponentDefinition
 		{
             
 [System.Runtime.InteropServices.DispIdAttribute(2130706435)]

@@ -39,14 +39,14 @@ namespace PropertiesExpress
             InitializeComponent();
             label3.Text = string.Empty;
             dataGridView_Artikl.AutoGenerateColumns = false;
-            dataGridView_Artikl.DoubleBuffered();
+            dataGridView_Artikl.DoubleBuffered(true);
         }
 
         public ImportPart(PartDocument pd) : this()
         {
             partDocument = pd;
             oPropSets = partDocument.PropertySets;
-            pictureBox1.Image = AppIcons.DocumentIcon(partDocument).ToBitmap();
+            pictureBox1.Image = AppIcons.get_DocumentIcon(partDocument).ToBitmap();
             label3.Text = string.IsNullOrEmpty(partDocument.File.FullFileName)
                 ? partDocument.DisplayName
                 : Path.GetFileName(partDocument.File.FullFileName);
@@ -101,7 +101,7 @@ namespace PropertiesExpress
             }
             partDocument = documentObject as PartDocument;
             oPropSets = documentObject.PropertySets;
-            pictureBox1.Image = AppIcons.DocumentIcon(documentObject).ToBitmap();
+            pictureBox1.Image = AppIcons.get_DocumentIcon(documentObject).ToBitmap();
 
             if (string.IsNullOrEmpty(documentObject.File.FullFileName))
             {

@@ -238,4 +238,27 @@ namespace PropertiesExpress.Annotations
     public sealed class AspMvcPartialViewAttribute : PathReferenceAttribute
     {
     }
+    /// <summary>
+    /// Marks an element whose value is never null.
+    /// </summary>
+    [AttributeUsage(AttributeTargets.Method | AttributeTargets.Parameter | AttributeTargets.Property | AttributeTargets.Field)]
+    public sealed class NotNullAttribute : Attribute
+    {
+    }
+
+    /// <summary>
+    /// Marks a symbol that is used implicitly, so it is not reported as unused.
+    /// </summary>
+    [AttributeUsage(AttributeTargets.All)]
+    public sealed class UsedImplicitlyAttribute : Attribute
+    {
+    }
+
+    /// <summary>
+    /// Marks a parameter as a path to a file or folder; the view attributes derive from it.
+    /// </summary>
+    [AttributeUsage(AttributeTargets.Parameter)]
+    public class PathReferenceAttribute : Attribute
+    {
+    }
 }

@@ -1,0 +1,16 @@
+// Declared from the calls that the add-ins and the stand-in host make; the host's own
+// type library is not at hand, so this declaration carries no GUID or DispIds.
+namespace Inventor
+{
+    using System;
+    using System.Runtime.InteropServices;
+
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    public interface ApplicationAddInServer
+    {
+        void Activate(ApplicationAddInSite AddInSiteObject, bool FirstTime);
+        void Deactivate();
+        void ExecuteCommand(int CommandID);
+        object Automation { get; }
+    }
+}
