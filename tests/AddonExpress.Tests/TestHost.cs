@@ -1,0 +1,68 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using InventorHost;
+
+namespace AddonExpress.Tests
+{
+    /// <summary>
+    /// One stand-in host for all tests, started as the program starts it: the add-ins load from the
+    /// manifest in bin/. Each test opens its own copy of the sample model.
+    /// </summary>
+    internal static class TestHost
+    {
+        private static HostApplication s_host;
+
+        public static string Bin
+        {
+            get { return Path.GetDirectoryName(typeof(TestHost).Assembly.Location); }
+        }
+
+        public static HostApplication Host
+        {
+            get
+            {
+                if (s_host == null)
+                {
+                    s_host = new HostApplication(Path.Combine(Bin, "materials.txt"));
+                    s_host.LoadAddIns(Bin);
+                }
+                return s_host;
+            }
+        }
+
+        /// <summary>A fresh copy of stubs/InventorHost/sample in a temporary folder.</summary>
+        public static string CopySample()
+        {
+            string source = Path.Combine(Bin, "..", "stubs", "InventorHost", "sample");
+            string target = Path.Combine(Path.GetTempPath(), "sample-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(target);
+            foreach (string file in Directory.GetFiles(source))
+                File.Copy(file, Path.Combine(target, Path.GetFileName(file)));
+            return target;
+        }
+
+        /// <summary>Clicks a button while drive handles the first dialog of type T that shows.</summary>
+        public static void Click<T>(string button, Action<T> drive) where T : Form
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (form == null) return;
+                timer.Stop();
+                drive(form);
+            };
+            timer.Start();
+            try
+            {
+                Host.Button(button).Execute();
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+        }
+    }
+}
