@@ -46,6 +46,12 @@ namespace AddonExpress.Tests
         /// <summary>Clicks a button while drive handles the first dialog of type T that shows.</summary>
         public static void Click<T>(string button, Action<T> drive) where T : Form
         {
+            WithDialog(() => Host.Button(button).Execute(), drive);
+        }
+
+        /// <summary>Runs action while drive handles the first dialog of type T that shows.</summary>
+        public static void WithDialog<T>(Action action, Action<T> drive) where T : Form
+        {
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
@@ -57,12 +63,38 @@ namespace AddonExpress.Tests
             timer.Start();
             try
             {
-                Host.Button(button).Execute();
+                action();
             }
             finally
             {
                 timer.Dispose();
             }
+        }
+
+        /// <summary>Runs action, closes the message boxes it shows and returns their texts.</summary>
+        public static string[] MessageBoxes(Action action)
+        {
+            var texts = new System.Collections.Generic.List<string>();
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList())
+                {
+                    var text = form.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+                    texts.Add(text == null ? form.Text : (string)text.GetValue(form));
+                    form.Close();
+                }
+            };
+            timer.Start();
+            try
+            {
+                action();
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+            return texts.ToArray();
         }
     }
 }
