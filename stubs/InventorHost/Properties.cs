@@ -141,8 +141,14 @@ namespace InventorHost
         public override string Interfaces { get { return "Property"; } }
         public string Name { get; private set; }
         public string DisplayName { get { return Name; } }
+        private object m_value;
+
         /// <summary>The value as the file holds it; an expression starts with "=".</summary>
-        public string Text { get; set; }
+        public string Text
+        {
+            get { return Convert.ToString(m_value); }
+            set { m_value = value; }
+        }
         internal bool IsMaterial { get { return m_builtIn && Name == "Material"; } }
 
         public object Value
@@ -150,12 +156,12 @@ namespace InventorHost
             get
             {
                 if (IsMaterial) return m_document is HostPart && ((HostPart)m_document).ActiveMaterial != null ? ((HostPart)m_document).ActiveMaterial.DisplayName : string.Empty;
-                return Text;
+                return m_value;
             }
             set
             {
                 if (IsMaterial) throw new InvalidOperationException("The material is set through ActiveMaterial");
-                Text = Convert.ToString(value);
+                m_value = value;
                 m_document.Dirty = true;
             }
         }

@@ -52,13 +52,22 @@ namespace AddonExpress.Tests
         /// <summary>Runs action while drive handles the first dialog of type T that shows.</summary>
         public static void WithDialog<T>(Action action, Action<T> drive) where T : Form
         {
+            Exception failure = null;
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
                 T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
                 if (form == null) return;
                 timer.Stop();
-                drive(form);
+                try
+                {
+                    drive(form);
+                }
+                catch (Exception ex)
+                {
+                    failure = ex;
+                    form.Close();
+                }
             };
             timer.Start();
             try
@@ -69,6 +78,13 @@ namespace AddonExpress.Tests
             {
                 timer.Dispose();
             }
+            if (failure != null) throw new Exception("Driving the dialog failed", failure);
+        }
+
+        /// <summary>A stand-in object as the add-ins see it.</summary>
+        public static T As<T>(object hostObject)
+        {
+            return (T)DispatchProxy.Wrap(hostObject, typeof(T));
         }
 
         /// <summary>Runs action, closes the message boxes it shows and returns their texts.</summary>

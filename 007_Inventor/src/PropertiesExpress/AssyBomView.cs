@@ -387,7 +387,7 @@ namespace PropertiesExpress
         {
             if (e.KeyCode == Keys.Delete && dataGridView_Artikl.SelectedCells.Count > 0)
                 foreach (DataGridViewCell rct in dataGridView_Artikl.SelectedCells)
-                    rct.Value = rct.DefaultNewRowValue;
+                    rct.Value = rct.DefaultNewRowValue ?? string.Empty;
 
             if (e.Control && e.KeyCode == Keys.C)
             {

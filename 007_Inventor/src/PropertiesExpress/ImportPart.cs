@@ -199,7 +199,7 @@ namespace PropertiesExpress
                     var stat = new DataGridViewComboBoxCell();
                     dataGridView_Artikl.Rows[i].Cells[new_value.Index] = stat;
                     var item = PropertiesExpress.MaterialList.ToArray();
-                    stat.DataSource = item;
+                    stat.Items.AddRange(item);
                     if (partDocument != null)
                     {
                         Static.SetComboBoxValue(stat,partDocument.ActiveMaterial.DisplayName);
