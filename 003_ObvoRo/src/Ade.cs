@@ -36,7 +36,7 @@ namespace ObvoRo
             uint error;
             // read volume information from windows system 
             if (!GetVolumeInformation(
-                Path.GetPathRoot(Environment.GetFolderPath(Environment.SpecialFolder.System)),
+                Path.GetPathRoot(Environment.GetFolderPath(Environment.SpecialFolder.System) + Path.DirectorySeparatorChar),
                                         volumeNameBuffer, volumeNameBuffer.Capacity,
                 out serialNumber,
                 out maxComponentLength,
@@ -133,7 +133,7 @@ namespace ObvoRo
             uint error;
             // read volume information from windows system 
             if (!GetVolumeInformation(
-                Path.GetPathRoot(Environment.GetFolderPath(Environment.SpecialFolder.System)),
+                Path.GetPathRoot(Environment.GetFolderPath(Environment.SpecialFolder.System) + Path.DirectorySeparatorChar),
                                         volumeNameBuffer, volumeNameBuffer.Capacity,
                 out serialNumber,
                 out maxComponentLength,
