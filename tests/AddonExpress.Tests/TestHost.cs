@@ -53,12 +53,12 @@ namespace AddonExpress.Tests
         public static void WithDialog<T>(Action action, Action<T> drive) where T : Form
         {
             Exception failure = null;
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
+            bool driven = false;
+            WhileTicking(action, () =>
             {
                 T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
-                if (form == null) return;
-                timer.Stop();
+                if (form == null || driven) return;
+                driven = true;
                 try
                 {
                     drive(form);
@@ -68,16 +68,7 @@ namespace AddonExpress.Tests
                     failure = ex;
                     form.Close();
                 }
-            };
-            timer.Start();
-            try
-            {
-                action();
-            }
-            finally
-            {
-                timer.Dispose();
-            }
+            });
             if (failure != null) throw new Exception("Driving the dialog failed", failure);
         }
 
@@ -91,8 +82,7 @@ namespace AddonExpress.Tests
         public static string[] MessageBoxes(Action action)
         {
             var texts = new System.Collections.Generic.List<string>();
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
+            WhileTicking(action, () =>
             {
                 foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList())
                 {
@@ -100,7 +90,15 @@ namespace AddonExpress.Tests
                     texts.Add(text == null ? form.Text : (string)text.GetValue(form));
                     form.Close();
                 }
-            };
+            });
+            return texts.ToArray();
+        }
+
+        /// <summary>Runs action with tick called every 50 ms of the modal loops it enters.</summary>
+        private static void WhileTicking(Action action, Action tick)
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) => tick();
             timer.Start();
             try
             {
@@ -110,7 +108,6 @@ namespace AddonExpress.Tests
             {
                 timer.Dispose();
             }
-            return texts.ToArray();
         }
     }
 }
