@@ -28,8 +28,6 @@ namespace InventorHost
 
         public override string Interfaces { get { return m_interfaces; } }
 
-        public int Count { get { return m_items().Cast<object>().Count(); } }
-
         public object this[object index]
         {
             get

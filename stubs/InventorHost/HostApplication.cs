@@ -152,7 +152,7 @@ namespace InventorHost
         internal void CloseDocument(HostDocument doc)
         {
             doc.Opened = false;
-            bool referenced = Loaded.ToList().Any(d => d != doc && d.References.Contains(doc));
+            bool referenced = Loaded.Any(d => d != doc && d.References.Contains(doc));
             if (!referenced) Loaded.Remove(doc);
             if (m_active == doc) m_active = Loaded.FirstOrDefault(d => d.Opened);
             OnChanged();
@@ -288,7 +288,7 @@ namespace InventorHost
             string descriptionText, string toolTipText, object standardIcon, object largeIcon)
         {
             if (m_host.Buttons.Any(b => b.InternalName == internalName)) throw new ArgumentException("A control definition " + internalName + " exists");
-            var button = new HostButton(displayName, internalName, toolTipText, standardIcon);
+            var button = new HostButton(displayName, internalName, toolTipText);
             m_host.Buttons.Add(button);
             return button;
         }
@@ -317,19 +317,17 @@ namespace InventorHost
     {
         private readonly List<Delegate> m_handlers = new List<Delegate>();
 
-        public HostButton(string displayName, string internalName, string toolTip, object icon)
+        public HostButton(string displayName, string internalName, string toolTip)
         {
             DisplayName = displayName;
             InternalName = internalName;
             ToolTip = toolTip;
-            Icon = icon;
         }
 
         public override string Interfaces { get { return "ButtonDefinition ControlDefinition"; } }
         public string DisplayName { get; private set; }
         public string InternalName { get; private set; }
         public string ToolTip { get; private set; }
-        public object Icon { get; private set; }
 
         public void add_OnExecute(Delegate handler)
         {
