@@ -73,10 +73,17 @@ namespace InventorHost
         public virtual IEnumerable<HostDocument> References { get { return Enumerable.Empty<HostDocument>(); } }
         public HostList ReferencedDocuments { get { return new HostList("DocumentsEnumerator", () => References.Distinct().ToList()); } }
 
+        /// <summary>Closing without save drops what was not saved: the document reads its file again.</summary>
         public void Close(bool skipSave)
         {
             if (!skipSave && Dirty) Save();
+            else if (Dirty) Reload(XDocument.Load(FullFileName).Root);
             Host.CloseDocument(this);
+        }
+
+        protected virtual void Reload(XElement root)
+        {
+            Dirty = false;
         }
 
         public void Save()
@@ -264,6 +271,13 @@ namespace InventorHost
         {
         }
 
+        protected override void Reload(XElement root)
+        {
+            HasFlatPattern = (bool?)root.Attribute("FlatPattern") ?? false;
+            InFlatPattern = false;
+            base.Reload(root);
+        }
+
         protected override XElement Element()
         {
             return new XElement("Part", new XAttribute("SheetMetal", SheetMetal), new XAttribute("FlatPattern", HasFlatPattern),
@@ -296,6 +310,7 @@ namespace InventorHost
         {
             m_part.HasFlatPattern = true;
             m_part.InFlatPattern = true;
+            m_part.Dirty = true;
         }
     }
 

@@ -34,6 +34,7 @@ namespace AddonExpress.Tests
             Assert.True(File.Exists(Path.Combine(folder, "DXF", "Panel.dxf")));
             var panel = (HostPart)TestHost.Host.Load(panelFile);
             Assert.False(panel.InFlatPattern);
+            Assert.False(panel.HasFlatPattern);
             Assert.Equal(before, File.ReadAllText(panelFile));
         }
 

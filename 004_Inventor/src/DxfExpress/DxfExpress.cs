@@ -118,6 +118,7 @@ namespace DxfExpress
             SheetMetalComponentDefinition sheetDefinition = partDocument.ComponentDefinition as SheetMetalComponentDefinition;
             if (sheetDefinition == null) return;
             // check flatpattern exist
+            bool unfolded = !sheetDefinition.HasFlatPattern;
             if (!sheetDefinition.HasFlatPattern)
             {
                 try
@@ -129,8 +130,6 @@ namespace DxfExpress
                         // Go back to folded mode
                         FlatPatternToSheetMetal();
                     }
-                    // close without save (we have back refolded model)
-                    partDocument.Close(true);
                 }
                 catch
                 {
@@ -152,6 +151,8 @@ namespace DxfExpress
             catch
             {
             }
+            // close without save (we have back refolded model), once its DXF is written
+            if (unfolded) partDocument.Close(true);
 
             return;
         }
