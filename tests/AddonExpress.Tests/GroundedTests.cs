@@ -36,5 +36,18 @@ namespace AddonExpress.Tests
 
             Assert.Equal(new[] { "Gone.ipt=false", "Plate.ipt=true" }, Grounded(file));
         }
+
+        [Fact]
+        public void WithNoDocumentOpenTheButtonsDoNothing()
+        {
+            while (TestHost.Host.Active != null) TestHost.Host.Active.Close(true);
+            int before = TestHost.Host.Messages.Count;
+
+            TestHost.Host.Button("Grounded").Execute();
+            TestHost.Host.Button("DXF").Execute();
+            TestHost.Host.Button("PDF").Execute();
+
+            Assert.Equal(before, TestHost.Host.Messages.Count);
+        }
     }
 }

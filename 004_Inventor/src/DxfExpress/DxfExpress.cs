@@ -60,7 +60,7 @@ namespace DxfExpress
             }
 
             // Export of active assembly
-            if (invApplication.ActiveDocument.DocumentType == DocumentTypeEnum.kAssemblyDocumentObject)
+            if (invApplication.ActiveDocument?.DocumentType == DocumentTypeEnum.kAssemblyDocumentObject)
             {
                 AssemblyDocument assemblyDocument = invApplication.ActiveDocument as AssemblyDocument;
                 if (assemblyDocument != null) SaveDxf(assemblyDocument.ComponentDefinition.Occurrences);

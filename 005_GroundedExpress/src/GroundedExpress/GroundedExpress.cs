@@ -19,7 +19,7 @@ namespace GroundedExpress
 
         public void Execute(Inventor.Application invApplication)
         {
-            if (invApplication.ActiveDocument.DocumentType != DocumentTypeEnum.kAssemblyDocumentObject) return;
+            if (invApplication.ActiveDocument?.DocumentType != DocumentTypeEnum.kAssemblyDocumentObject) return;
 
             if (!(invApplication.ActiveDocument is AssemblyDocument asmDoc )) return;
 

@@ -12,7 +12,7 @@ namespace PdfExpress {
     private const string PdfTranslatorClientId = "{0AC6FD96-2F4D-42CE-8BE0-8AEA580399E4}";
 
     public void Execute(Inventor.Application invApplication) {
-      if (invApplication.ActiveDocument.DocumentType != Inventor.DocumentTypeEnum.kDrawingDocumentObject) return;
+      if (invApplication.ActiveDocument?.DocumentType != Inventor.DocumentTypeEnum.kDrawingDocumentObject) return;
 
       using (var form = new Form1()) {
         if (form.ShowDialog() != DialogResult.OK) return;
