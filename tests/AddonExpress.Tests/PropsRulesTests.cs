@@ -25,6 +25,16 @@ namespace AddonExpress.Tests
             Assert.Equal("[Part Number]-[Revision Number]", expression.ExpressionString);
             Assert.Equal("<Part Number>-<Revision Number>", expression.Expression);
             Assert.Equal("<A>", new InvProperty { ExpressionString = "=[A]" }.Expression);
+            var changed = new InvProperty { ExpressionString = "=[A]", Expression = "<B>" };
+            Assert.Equal("<B>", changed.Expression);
+
+            // an expression and a number come back from the config's XML
+            var serializer = new XmlSerializer(typeof(InvProperty));
+            var writer = new StringWriter();
+            serializer.Serialize(writer, new InvProperty { Name = "Area", Expression = "<Width>*<Length>", Value = "2", SysType = typeof(double) });
+            var read = (InvProperty)serializer.Deserialize(new StringReader(writer.ToString()));
+            Assert.Equal("<Width>*<Length>", read.Expression);
+            Assert.Equal(2.0, read.Value);
 
             HostDocument plate = Open("Plate.ipt");
             var pSets = TestHost.As<Inventor.PropertySets>(plate.PropertySets);
@@ -39,8 +49,32 @@ namespace AddonExpress.Tests
 
             new InvProperty { Name = "Description", PropertySet = "Design Tracking Properties" }.Delete(pSets);
             Assert.Equal("", plate.PropertySets["Design Tracking Properties"]["Description"].Value);
+            new InvProperty { Name = "Stock Number", PropertySet = "Design Tracking Properties", SysTypeName = "System.Double" }.Delete(pSets);
+            Assert.Equal(0.0, plate.PropertySets["Design Tracking Properties"]["Stock Number"].Value);
             count.Delete(pSets);
             Assert.DoesNotContain(plate.PropertySets["User Defined Properties"].Properties, p => p.Name == "Count");
+        }
+
+        [Fact]
+        public void KeyValueRoundTripsThroughItsStringAndComparesEmptyPairs()
+        {
+            var parser = new KeyValue();
+            Assert.Equal("a|", parser.FromString(new KeyValue("a", "").ToString()).ToString());
+            Assert.Equal("b|c", parser.FromString("a|b|c").Value);
+            Assert.True(new KeyValue().Equals(new KeyValue()));
+            Assert.False(new KeyValue("a", null).Equals(new KeyValue("a", "b")));
+        }
+
+        [Fact]
+        public void ComboBoxWithoutAMatchSelectsItsFirstItem()
+        {
+            using (var combo = new System.Windows.Forms.ComboBox())
+            {
+                combo.Items.AddRange(new object[] { "Steel", "Copper" });
+                typeof(InvProperty).Assembly.GetType("Dornelor.Extensions").GetMethod("SetComboBoxValue", new[] { typeof(System.Windows.Forms.ComboBox), typeof(string), typeof(string) })
+                    .Invoke(null, new object[] { combo, "Gold", null });
+                Assert.Equal("Steel", combo.SelectedItem);
+            }
         }
 
         /// <summary>The plug-in's list of the properties the dialogs show.</summary>
@@ -93,6 +127,15 @@ namespace AddonExpress.Tests
             shown = TestHost.MessageBoxes(() => result = ImportPart.SpustitProp(TestHost.As<Inventor.Document>(Open("Top.idw")), out pd));
             Assert.False(result);
             Assert.Equal(new[] { "Tento prikaz je pouze pro soucasti" }, shown);
+
+            // an assembly with no part edited in place
+            var top = TestHost.As<Inventor.Document>(Open("Top.iam"));
+            shown = TestHost.MessageBoxes(() => result = ImportPart.SpustitProp(top, out pd));
+            Assert.False(result);
+            Assert.Equal(new[] { "Tento prikaz je pouze pro soucasti" }, shown);
+            using (new ImportPart(top)) { }
+            var missing = new HostValue("ReferencedFileDescriptor") { ["DocumentType"] = "kPartDocumentObject", ["ReferencedDocument"] = null };
+            Assert.NotNull(AppIcons.get_DocumentIcon(TestHost.As<Inventor.ReferencedFileDescriptor>(missing)));
         }
     }
 }

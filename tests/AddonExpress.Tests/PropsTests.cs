@@ -85,7 +85,8 @@ namespace AddonExpress.Tests
                 grid.Rows[4].Cells[2].Value = "Bracket, edited";
                 grid.Rows[1].Cells[4].Value = "P-200";
                 grid.Rows[2].Cells[7].Value = "Copper";
-                Select(grid, grid.Rows[0].Cells[2], grid.Rows[1].Cells[2]);
+                // Delete leaves read-only cells (Part Number) and materials alone
+                Select(grid, grid.Rows[0].Cells[2], grid.Rows[1].Cells[2], grid.Rows[4].Cells[1], grid.Rows[4].Cells[7]);
                 Key(form, Keys.Delete);
                 grid.Rows[0].Cells[3].Value = "SN-7";
                 Select(grid, grid.Rows[0].Cells[3]);
@@ -101,11 +102,38 @@ namespace AddonExpress.Tests
             Assert.Equal("Bracket, edited", Property(Path.Combine(folder, "Bracket.ipt"), "Description"));
             Assert.Equal("P-200", Property(Path.Combine(folder, "Sub.iam"), "Project"));
             Assert.Equal("Copper", (string)XDocument.Load(Path.Combine(folder, "Panel.ipt")).Root.Attribute("Material"));
+            Assert.Equal("Bracket", Property(Path.Combine(folder, "Bracket.ipt"), "Part Number"));
+            Assert.Equal("Steel", (string)XDocument.Load(Path.Combine(folder, "Bracket.ipt")).Root.Attribute("Material"));
             Assert.Null(Property(Path.Combine(folder, "Sub.iam"), "Description"));
             Assert.Null(Property(Path.Combine(folder, "Top.iam"), "Description"));
             Assert.Equal("SN-7", Property(Path.Combine(folder, "Top.iam"), "Stock Number"));
             Assert.Equal("SN-7", Property(Path.Combine(folder, "Panel.ipt"), "Stock Number"));
             Assert.Equal("SN-7", Property(Path.Combine(folder, "Bracket.ipt"), "Stock Number"));
+        }
+
+        [Fact]
+        public void ReadOnlyPartSavedBeforeIsShownReadOnlyAndNotWritten()
+        {
+            string folder = TestHost.CopySample();
+            HostDocument bracket = TestHost.Host.Load(Path.Combine(folder, "Bracket.ipt"));
+            bracket.Save();
+            File.SetAttributes(bracket.FullFileName, FileAttributes.ReadOnly);
+            TestHost.Host.Open(Path.Combine(folder, "Top.iam"));
+            bool readOnly = false;
+
+            TestHost.Click<AssyBomView>("PROPS", form =>
+            {
+                DataGridView grid = Grid(form);
+                readOnly = grid.Rows[4].ReadOnly;
+                grid.Rows[4].Cells[2].Value = "Bracket, edited";
+                grid.Rows[4].Cells[7].Value = "Copper";
+                ((Button)form.Controls["button_OK"]).PerformClick();
+            });
+
+            Assert.True(readOnly);
+            Assert.Equal("Bent bracket", bracket.PropertySets["Design Tracking Properties"]["Description"].Value);
+            Assert.Equal("Steel", ((HostPart)bracket).ActiveMaterial.DisplayName);
+            Assert.False(bracket.Dirty);
         }
 
         [Fact]

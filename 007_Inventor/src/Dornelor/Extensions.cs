@@ -108,7 +108,7 @@ namespace Dornelor
 				return;
 			}
 			int num = cb.DropDownWidth;
-			System.Drawing.Graphics graphics = cb.CreateGraphics();
+			using System.Drawing.Graphics graphics = cb.CreateGraphics();
 			System.Drawing.Font font = cb.Font;
 			int num2 = (cb.Items.Count > cb.MaxDropDownItems) ? SystemInformation.VerticalScrollBarWidth : 0;
 			if (cb.Items.Count == 0)
@@ -119,7 +119,7 @@ namespace Dornelor
 			foreach (object obj in cb.Items)
 			{
 				KeyValue keyValue = obj as KeyValue;
-				string s = (keyValue != null) ? keyValue.Key : Convert.ToString(obj);
+				string s = (keyValue != null) ? keyValue.Value : Convert.ToString(obj);
 				list.Add(graphics.MeasureString(s, font).Width);
 			}
 			float num3 = list.Max() + (float)num2;
@@ -138,7 +138,7 @@ namespace Dornelor
 				return;
 			}
 			int num = comboBox.DropDownWidth;
-			System.Drawing.Graphics graphics = comboBox.CreateGraphics();
+			using System.Drawing.Graphics graphics = comboBox.CreateGraphics();
 			System.Drawing.Font font = comboBox.Font;
 			int num2 = (comboBox.Items.Count > comboBox.MaxDropDownItems) ? SystemInformation.VerticalScrollBarWidth : 0;
 			if (comboBox.Items.Count == 0)
@@ -208,6 +208,11 @@ namespace Dornelor
 			{
 				KeyValue keyValue3 = cb.Items[0] as KeyValue;
 				string text3 = (keyValue3 != null) ? keyValue3.Key : Convert.ToString(cb.Items[0]);
+				if (string.IsNullOrEmpty(cb.ValueMember))
+				{
+					cb.SelectedItem = text3;
+					return;
+				}
 				cb.SelectedValue = text3;
 			}
 		}

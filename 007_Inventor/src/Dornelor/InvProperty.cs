@@ -103,12 +103,15 @@ namespace Dornelor
 				if (value.StartsWith("="))
 				{
 					this.m_expressionString = value.Remove(0, 1);
+					return;
 				}
+				this.m_expressionString = value;
 			}
 		}
 
 		[XmlElement(typeof(string))]
 		[XmlElement(typeof(int))]
+		[XmlElement(typeof(double))]
 		[XmlElement(typeof(bool))]
 		[XmlElement(typeof(DateTime))]
 		[DefaultValue("")]
@@ -417,6 +420,7 @@ namespace Dornelor
 		[Obsolete]
 		public static void SetPropertyValue(PropertySets pSets, InvProperty invProperty, object value)
 		{
+			invProperty.Value = value;
 			invProperty.SetPropertyValue(pSets);
 		}
 
@@ -485,6 +489,7 @@ namespace Dornelor
 			if (this.PropertySet != "User Defined Properties")
 			{
 				this.Value = string.Empty;
+				if (this.SysType != null) this.Value = this.GetValue();
 				this.SetPropertyValue(pSets);
 				return;
 			}
@@ -500,6 +505,7 @@ namespace Dornelor
 			catch (Exception)
 			{
 				this.Value = string.Empty;
+				if (this.SysType != null) this.Value = this.GetValue();
 				this.SetPropertyValue(pSets);
 			}
 		}

@@ -45,7 +45,7 @@ namespace Dornelor
 			{
 				return new KeyValue();
 			}
-			string[] radek = s.Split(new string[] { Separ }, StringSplitOptions.RemoveEmptyEntries);
+			string[] radek = s.Split(new string[] { Separ }, 2, StringSplitOptions.None);
 			if (radek.Length != 2)
 			{
 				return new KeyValue();
@@ -77,7 +77,7 @@ namespace Dornelor
 		{
 			if (other == null) return false;
 			if (Object.ReferenceEquals(this, other)) return true;
-			return Key.Equals(other.Key) && Value.Equals(other.Value);
+			return Key == other.Key && Value == other.Value;
 		}
 
 		public override int GetHashCode()

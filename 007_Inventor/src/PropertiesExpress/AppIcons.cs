@@ -13,16 +13,16 @@ namespace PropertiesExpress
             switch (fd.DocumentType)
             {
                 case DocumentTypeEnum.kAssemblyDocumentObject:
-                    if ((fd.ReferencedDocument as AssemblyDocument).ComponentDefinition.Type ==
+                    if ((fd.ReferencedDocument as AssemblyDocument)?.ComponentDefinition.Type ==
                                              ObjectTypeEnum.kWeldmentComponentDefinitionObject)
                         return Properties.Resources.InvWeldment;
                     else
                         return Properties.Resources.InvAssembly;
                 case DocumentTypeEnum.kPartDocumentObject:
                     var pd = fd.ReferencedDocument as PartDocument;
-                    if (pd.ComponentDefinition.Type == ObjectTypeEnum.kSheetMetalComponentDefinitionObject)
+                    if (pd?.ComponentDefinition.Type == ObjectTypeEnum.kSheetMetalComponentDefinitionObject)
                         return Properties.Resources.InvSheetMetal;
-                    else if (pd.ComponentDefinition.IsContentMember)
+                    else if (pd != null && pd.ComponentDefinition.IsContentMember)
                         return Properties.Resources.InvContCenter;
                     else
                         return Properties.Resources.InvPart;

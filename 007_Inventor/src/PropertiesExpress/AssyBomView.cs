@@ -86,6 +86,7 @@ namespace PropertiesExpress
             var index = dataGridView_Artikl.Rows.Add();
             DataGridViewRow dgvR = dataGridView_Artikl.Rows[index];
             dgvR.Cells[0].Value = (x[index].icon);
+            dgvR.ReadOnly = x[index].readOnly;
             for (int ii = 1; ii < dataGridView_Artikl.Columns.Count; ii++)
             {
                 if (PropertiesExpress.properties[ii - 1].Name == "Material")
@@ -283,6 +284,7 @@ namespace PropertiesExpress
         {
             for (var i = 0; i < x.Count; i++)
             {
+                if (x[i].readOnly) continue;
                 var dgvr = dataGridView_Artikl.Rows[i];
                 List errorString = new List();
                 for (var ii = 1; ii < dataGridView_Artikl.Columns.Count; ii++)
@@ -387,7 +389,8 @@ namespace PropertiesExpress
         {
             if (e.KeyCode == Keys.Delete && dataGridView_Artikl.SelectedCells.Count > 0)
                 foreach (DataGridViewCell rct in dataGridView_Artikl.SelectedCells)
-                    rct.Value = rct.DefaultNewRowValue ?? string.Empty;
+                    if (!rct.ReadOnly && !(rct is DataGridViewComboBoxCell))
+                        rct.Value = rct.DefaultNewRowValue ?? string.Empty;
 
             if (e.Control && e.KeyCode == Keys.C)
             {
@@ -435,8 +438,7 @@ namespace PropertiesExpress
 
         internal bool readOnly
         {
-            [UsedImplicitly]
-            private get { return n; }
+            get { return n; }
             set { n = value; }
         }
 

@@ -59,7 +59,7 @@ namespace PropertiesExpress
             {
                 var a = (AssemblyDocument) documentObject;
                 ComponentOccurrence c = a.ComponentDefinition.ActiveOccurrence;
-                if (c.DefinitionDocumentType == DocumentTypeEnum.kPartDocumentObject)
+                if (c?.DefinitionDocumentType == DocumentTypeEnum.kPartDocumentObject)
                 {
                     documentObject = c.Definition.Document as Document;
                 }
@@ -94,7 +94,7 @@ namespace PropertiesExpress
             {
                 var a = (AssemblyDocument) documentObject;
                 ComponentOccurrence c = a.ComponentDefinition.ActiveOccurrence;
-                if (c.DefinitionDocumentType == DocumentTypeEnum.kPartDocumentObject)
+                if (c?.DefinitionDocumentType == DocumentTypeEnum.kPartDocumentObject)
                 {
                     documentObject = (Document) c.Definition.Document;
                 }

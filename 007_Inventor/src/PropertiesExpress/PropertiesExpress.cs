@@ -119,7 +119,7 @@ namespace PropertiesExpress
         {
             try
             {
-                var f = new StreamReader(m_userConfigFile);
+                using var f = new StreamReader(m_userConfigFile);
                 var ser = new XmlSerializer(properties.GetType());
                 var xmlProps = ser.Deserialize(f) as List<InvProperty>;
                 if (xmlProps == null) { return; }
@@ -157,13 +157,13 @@ namespace PropertiesExpress
                     {
                         return;
                     }
-                    var form = new ImportPart(activeDocumentDefinition);
+                    using var form = new ImportPart(activeDocumentDefinition);
                     form.ShowDialog();
                 }
                 //v normálním sestavení
                 else
                 {
-                    var form = new AssyBomView(invApplication.ActiveDocument);
+                    using var form = new AssyBomView(invApplication.ActiveDocument);
                     form.AssyBomCheck();
                     form.ShowDialog();
                 }
@@ -180,7 +180,7 @@ namespace PropertiesExpress
                 foreach (MaterialAsset material in activeDocumentPart.MaterialAssets)
                     MaterialList.Add(material.DisplayName);
 
-                var form = new ImportPart(activeDocumentPart);
+                using var form = new ImportPart(activeDocumentPart);
                 form.ShowDialog();
             }
             MaterialList.Clear();

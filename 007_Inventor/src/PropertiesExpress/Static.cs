@@ -141,7 +141,7 @@ namespace PropertiesExpress
 
             // deklarace proměnných a získání šířky comba
             int width = cb.DropDownWidth;
-            System.Drawing.Graphics g = cb.CreateGraphics();
+            using System.Drawing.Graphics g = cb.CreateGraphics();
             Font font = cb.Font;
             // Example: with 12 items and MaxDropDownItems 8, each measured width gains the system
             // scroll bar width so the longest entry is not hidden behind the bar.
