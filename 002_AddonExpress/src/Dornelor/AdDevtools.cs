@@ -123,7 +123,7 @@ namespace Dornelor
                 return;
             }
             int width = cb.DropDownWidth;
-            Graphics g = cb.CreateGraphics();
+            using Graphics g = cb.CreateGraphics();
             Font font = cb.Font;
 
             int vertScrollBarWidth =
@@ -138,7 +138,7 @@ namespace Dornelor
             foreach (var it in cb.Items)
             {
                 KeyValue keyValue = it as KeyValue;
-                string s = keyValue != null ? keyValue.Key : Convert.ToString(it);
+                string s = keyValue != null ? keyValue.Value : Convert.ToString(it);
                 seznamTextu.Add(g.MeasureString(s, font).Width); 
                 
             }
@@ -161,7 +161,7 @@ namespace Dornelor
                 return;
             }
             int width = senderComboBox.DropDownWidth;
-            Graphics g = senderComboBox.CreateGraphics();
+            using Graphics g = senderComboBox.CreateGraphics();
             Font font = senderComboBox.Font;
 
             int vertScrollBarWidth =
@@ -356,7 +356,7 @@ namespace Dornelor
                 return new KeyValue();
             }
 
-            string[] vstup = s.Split(new string[] { Separ }, StringSplitOptions.RemoveEmptyEntries);
+            string[] vstup = s.Split(new string[] { Separ }, 2, StringSplitOptions.None);
             if (vstup.Length != 2)
             {
                 return new KeyValue();
@@ -375,7 +375,7 @@ namespace Dornelor
                 return true;
             }
 
-            return (this.Key.Equals(other.Key) && this.Value.Equals(other.Value) );
+            return (this.Key == other.Key && this.Value == other.Value);
         }
 
         // If Equals() returns true for a pair of objects  

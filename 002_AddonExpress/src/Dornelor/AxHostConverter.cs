@@ -15,11 +15,13 @@ namespace Dornelor
         }
         public static IPictureDisp IconToPictureDisp(System.Drawing.Icon icon)
         {
-            return (IPictureDisp)GetIPictureDispFromPicture(icon.ToBitmap());
+            using (var bitmap = icon.ToBitmap())
+                return (IPictureDisp)GetIPictureDispFromPicture(bitmap);
         }
         public static IPictureDisp IconToPictureDisp(System.Drawing.Icon icon, System.Drawing.Size s)
         {
-            return IconToPictureDisp(new System.Drawing.Icon(icon, s));
+            using (var sized = new System.Drawing.Icon(icon, s))
+                return IconToPictureDisp(sized);
         }
         public static System.Drawing.Image PictureToImage(IPicture pictureDisp)
         {
