@@ -8,14 +8,6 @@ namespace AddonExpress.Tests
 {
     public class PdfTests
     {
-        /// <summary>A new file in place of the config, whose reader Load leaves open.</summary>
-        private static void Rewrite(string file, string text)
-        {
-            File.WriteAllText(file + ".new", text);
-            File.Delete(file);
-            File.Move(file + ".new", file);
-        }
-
         [Fact]
         public void PublishesTheDrawingsBesideTheActiveDrawingsPartsAndClosesOnlyThoseItOpened()
         {
@@ -34,6 +26,18 @@ namespace AddonExpress.Tests
         }
 
         [Fact]
+        public void AComponentNeverSavedIsSkippedAndTheComponentsAfterItArePublished()
+        {
+            string folder = TestHost.CopySample();
+            TestHost.Host.Open(Path.Combine(folder, "Top.idw"));
+            TestHost.Host.Load(Path.Combine(folder, "Sub.iam")).FullFileName = "";
+
+            TestHost.Click<Form>("PDF", form => ((Button)form.Controls["button2"]).PerformClick());
+
+            Assert.Equal(new[] { "Bracket.pdf", "Panel.pdf" }, Directory.GetFiles(Path.Combine(folder, "PDF")).Select(Path.GetFileName).OrderBy(f => f));
+        }
+
+        [Fact]
         public void LoadRefusesAMissingConfigAndOnlyWarnsOfAnUnreadableOne()
         {
             string config = Path.Combine(TestHost.Bin, "PdfExpress.xml");
@@ -46,14 +50,14 @@ namespace AddonExpress.Tests
                 Assert.False(loaded);
                 Assert.Contains("Nenalezen konfigurační soubor:", shown.Single());
 
-                Rewrite(config, "not a flag");
+                File.WriteAllText(config, "not a flag");
                 shown = TestHost.MessageBoxes(() => loaded = new PdfExpress.PdfExpress().Load());
                 Assert.True(loaded);
                 Assert.Contains("PDF Nepodařilo se načíst soubor uživatelské vlastnosti.", shown.Single());
             }
             finally
             {
-                Rewrite(config, saved);
+                File.WriteAllText(config, saved);
             }
         }
     }

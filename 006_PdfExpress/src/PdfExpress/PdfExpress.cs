@@ -95,7 +95,7 @@ namespace PdfExpress {
 
     private void LoadXmlData() {
       try {
-        string xml = new StreamReader(m_userConfigFile).ReadToEnd();
+        string xml = File.ReadAllText(m_userConfigFile);
         // The whole file text must parse as true or false (case-insensitive); anything else
         // throws, the message below is shown and m_visible keeps its previous value, false on
         // first load.
@@ -154,9 +154,8 @@ namespace PdfExpress {
         }
 
         Inventor.Document subDoc = subOcc.Definition.Document as Inventor.Document;
-        // A missing document or empty file name ends the loop for this whole level, not just this
-        // occurrence.
-        if (string.IsNullOrEmpty(subDoc?.File.FullFileName)) return;
+        // A missing document or empty file name skips this occurrence.
+        if (string.IsNullOrEmpty(subDoc?.File.FullFileName)) continue;
         string drw = NajdiIdw(subDoc.File.FullFileName);
         if (string.IsNullOrEmpty(drw)) continue;
         Inventor.Document doc = null;
