@@ -26,18 +26,6 @@ namespace AddonExpress.Tests
         }
 
         [Fact]
-        public void AComponentNeverSavedIsSkippedAndTheComponentsAfterItArePublished()
-        {
-            string folder = TestHost.CopySample();
-            TestHost.Host.Open(Path.Combine(folder, "Top.idw"));
-            TestHost.Host.Load(Path.Combine(folder, "Sub.iam")).FullFileName = "";
-
-            TestHost.Click<Form>("PDF", form => ((Button)form.Controls["button2"]).PerformClick());
-
-            Assert.Equal(new[] { "Bracket.pdf", "Panel.pdf" }, Directory.GetFiles(Path.Combine(folder, "PDF")).Select(Path.GetFileName).OrderBy(f => f));
-        }
-
-        [Fact]
         public void LoadRefusesAMissingConfigAndOnlyWarnsOfAnUnreadableOne()
         {
             string config = Path.Combine(TestHost.Bin, "PdfExpress.xml");

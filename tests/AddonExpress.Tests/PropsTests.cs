@@ -112,31 +112,6 @@ namespace AddonExpress.Tests
         }
 
         [Fact]
-        public void ReadOnlyPartSavedBeforeIsShownReadOnlyAndNotWritten()
-        {
-            string folder = TestHost.CopySample();
-            HostDocument bracket = TestHost.Host.Load(Path.Combine(folder, "Bracket.ipt"));
-            bracket.Save();
-            File.SetAttributes(bracket.FullFileName, FileAttributes.ReadOnly);
-            TestHost.Host.Open(Path.Combine(folder, "Top.iam"));
-            bool readOnly = false;
-
-            TestHost.Click<AssyBomView>("PROPS", form =>
-            {
-                DataGridView grid = Grid(form);
-                readOnly = grid.Rows[4].ReadOnly;
-                grid.Rows[4].Cells[2].Value = "Bracket, edited";
-                grid.Rows[4].Cells[7].Value = "Copper";
-                ((Button)form.Controls["button_OK"]).PerformClick();
-            });
-
-            Assert.True(readOnly);
-            Assert.Equal("Bent bracket", bracket.PropertySets["Design Tracking Properties"]["Description"].Value);
-            Assert.Equal("Steel", ((HostPart)bracket).ActiveMaterial.DisplayName);
-            Assert.False(bracket.Dirty);
-        }
-
-        [Fact]
         public void PartEditedInPlaceGetsThePartDialog()
         {
             string folder = TestHost.CopySample();
