@@ -119,7 +119,7 @@ namespace DxfExpress
             if (sheetDefinition == null) return;
             // check flatpattern exist
             bool unfolded = !sheetDefinition.HasFlatPattern;
-            if (!sheetDefinition.HasFlatPattern)
+            if (unfolded)
             {
                 try
                 {
