@@ -5,7 +5,7 @@ namespace Inventor
     using System.Runtime.InteropServices;
 
     [ComImport, Guid("5DF86020-6B16-11D3-B794-0060B0F159EF"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
-    public partial interface ComponentOccurrence
+    public interface ComponentOccurrence
     {
         ///<summary>
         ///Returns the ComponentDefinition referenced by this ComponentOccurrence.
@@ -28,5 +28,9 @@ namespace Inventor
             [System.Runtime.InteropServices.DispIdAttribute(67113789)]
             set;
         }
+
+        [System.Runtime.InteropServices.DispIdAttribute(67113801)]
+        Inventor.DocumentTypeEnum DefinitionDocumentType { [System.Runtime.CompilerServices.MethodImplAttribute((System.Runtime.CompilerServices.MethodImplOptions)(System.Runtime.CompilerServices.MethodImplOptions.InternalCall | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig))]
+        [System.Runtime.InteropServices.DispIdAttribute(67113801)] get; }
     }
 }
