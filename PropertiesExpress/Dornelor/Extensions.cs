@@ -90,10 +90,10 @@ namespace Dornelor
 
 		public static System.Drawing.Color Blend(this System.Drawing.Color color, System.Drawing.Color backColor, double amount)
 		{
-			byte r = (byte)((double)color.R * amount + (double)backColor.R * (1.0 - amount));
-			byte g = (byte)((double)color.G * amount + (double)backColor.G * (1.0 - amount));
-			byte b = (byte)((double)color.B * amount + (double)backColor.B * (1.0 - amount));
-			return System.Drawing.Color.FromArgb((int)r, (int)g, (int)b);
+			byte r = (byte)(color.R * amount + backColor.R * (1.0 - amount));
+			byte g = (byte)(color.G * amount + backColor.G * (1.0 - amount));
+			byte b = (byte)(color.B * amount + backColor.B * (1.0 - amount));
+			return System.Drawing.Color.FromArgb(r, g, b);
 		}
 
 		public static HashSet<T> ToHashSet<T>(this IEnumerable<T> source)
@@ -107,27 +107,27 @@ namespace Dornelor
 			{
 				return;
 			}
-			int num = cb.DropDownWidth;
+			int width = cb.DropDownWidth;
 			using System.Drawing.Graphics graphics = cb.CreateGraphics();
 			System.Drawing.Font font = cb.Font;
-			int num2 = (cb.Items.Count > cb.MaxDropDownItems) ? SystemInformation.VerticalScrollBarWidth : 0;
+			int vertScrollBarWidth = (cb.Items.Count > cb.MaxDropDownItems) ? SystemInformation.VerticalScrollBarWidth : 0;
 			if (cb.Items.Count == 0)
 			{
 				return;
 			}
-			List<float> list = new List<float>();
-			foreach (object obj in cb.Items)
+			List<float> widths = new List<float>();
+			foreach (object item in cb.Items)
 			{
-				KeyValue keyValue = obj as KeyValue;
-				string s = (keyValue != null) ? keyValue.Value : Convert.ToString(obj);
-				list.Add(graphics.MeasureString(s, font).Width);
+				KeyValue keyValue = item as KeyValue;
+				string s = (keyValue != null) ? keyValue.Value : Convert.ToString(item);
+				widths.Add(graphics.MeasureString(s, font).Width);
 			}
-			float num3 = list.Max() + (float)num2;
-			if ((float)num < num3)
+			float newWidth = widths.Max() + vertScrollBarWidth;
+			if (width < newWidth)
 			{
-				num = (int)num3;
+				width = (int)newWidth;
 			}
-			cb.DropDownWidth = num;
+			cb.DropDownWidth = width;
 		}
 
 		public static void ComboBoxDropDown(object sender, EventArgs e)
@@ -137,27 +137,27 @@ namespace Dornelor
 			{
 				return;
 			}
-			int num = comboBox.DropDownWidth;
+			int width = comboBox.DropDownWidth;
 			using System.Drawing.Graphics graphics = comboBox.CreateGraphics();
 			System.Drawing.Font font = comboBox.Font;
-			int num2 = (comboBox.Items.Count > comboBox.MaxDropDownItems) ? SystemInformation.VerticalScrollBarWidth : 0;
+			int vertScrollBarWidth = (comboBox.Items.Count > comboBox.MaxDropDownItems) ? SystemInformation.VerticalScrollBarWidth : 0;
 			if (comboBox.Items.Count == 0)
 			{
 				return;
 			}
-			List<float> list = new List<float>();
-			foreach (object obj in comboBox.Items)
+			List<float> widths = new List<float>();
+			foreach (object item in comboBox.Items)
 			{
-				KeyValue keyValue = obj as KeyValue;
-				string s = (keyValue != null) ? keyValue.Value : Convert.ToString(obj);
-				list.Add(graphics.MeasureString(s, font).Width);
+				KeyValue keyValue = item as KeyValue;
+				string s = (keyValue != null) ? keyValue.Value : Convert.ToString(item);
+				widths.Add(graphics.MeasureString(s, font).Width);
 			}
-			float num3 = list.Max() + (float)num2;
-			if ((float)num < num3)
+			float newWidth = widths.Max() + vertScrollBarWidth;
+			if (width < newWidth)
 			{
-				num = (int)num3;
+				width = (int)newWidth;
 			}
-			comboBox.DropDownWidth = num;
+			comboBox.DropDownWidth = width;
 		}
 
 		public static void SetComboBoxValue(ComboBox cb, string hodnota, string vychozi = null)
@@ -171,49 +171,49 @@ namespace Dornelor
 				cb.DisplayMember = "Value";
 				cb.ValueMember = "Key";
 			}
-			foreach (object obj in cb.Items)
+			foreach (object item in cb.Items)
 			{
-				KeyValue keyValue = obj as KeyValue;
-				string text = (keyValue != null) ? keyValue.Key : Convert.ToString(obj);
-				if (!(text != hodnota))
+				KeyValue keyValue = item as KeyValue;
+				string key = (keyValue != null) ? keyValue.Key : Convert.ToString(item);
+				if (key == hodnota)
 				{
 					if (string.IsNullOrEmpty(cb.ValueMember))
 					{
-						cb.SelectedItem = text;
+						cb.SelectedItem = key;
 						return;
 					}
-					cb.SelectedValue = text;
+					cb.SelectedValue = key;
 					return;
 				}
 			}
 			if (vychozi != null)
 			{
-				foreach (object obj2 in cb.Items)
+				foreach (object item in cb.Items)
 				{
-					KeyValue keyValue2 = obj2 as KeyValue;
-					string text2 = (keyValue2 != null) ? keyValue2.Key : Convert.ToString(obj2);
-					if (!(text2 != vychozi))
+					KeyValue keyValue = item as KeyValue;
+					string key = (keyValue != null) ? keyValue.Key : Convert.ToString(item);
+					if (key == vychozi)
 					{
 						if (string.IsNullOrEmpty(cb.ValueMember))
 						{
-							cb.SelectedItem = text2;
+							cb.SelectedItem = key;
 							return;
 						}
-						cb.SelectedValue = text2;
+						cb.SelectedValue = key;
 						return;
 					}
 				}
 			}
 			if (cb.Items.Count > 0)
 			{
-				KeyValue keyValue3 = cb.Items[0] as KeyValue;
-				string text3 = (keyValue3 != null) ? keyValue3.Key : Convert.ToString(cb.Items[0]);
+				KeyValue keyValue = cb.Items[0] as KeyValue;
+				string key = (keyValue != null) ? keyValue.Key : Convert.ToString(cb.Items[0]);
 				if (string.IsNullOrEmpty(cb.ValueMember))
 				{
-					cb.SelectedItem = text3;
+					cb.SelectedItem = key;
 					return;
 				}
-				cb.SelectedValue = text3;
+				cb.SelectedValue = key;
 			}
 		}
 
@@ -228,34 +228,34 @@ namespace Dornelor
 				dgvCombo.DisplayMember = "Value";
 				dgvCombo.ValueMember = "Key";
 			}
-			foreach (object obj in dgvCombo.Items)
+			foreach (object item in dgvCombo.Items)
 			{
-				KeyValue keyValue = obj as KeyValue;
-				string text = (keyValue != null) ? keyValue.Key : Convert.ToString(obj);
-				if (string.Compare(text, hodnota, StringComparison.CurrentCultureIgnoreCase) == 0)
+				KeyValue keyValue = item as KeyValue;
+				string key = (keyValue != null) ? keyValue.Key : Convert.ToString(item);
+				if (string.Compare(key, hodnota, StringComparison.CurrentCultureIgnoreCase) == 0)
 				{
-					dgvCombo.Value = text;
+					dgvCombo.Value = key;
 					return;
 				}
 			}
 			if (vychozi != null)
 			{
-				foreach (object obj2 in dgvCombo.Items)
+				foreach (object item in dgvCombo.Items)
 				{
-					KeyValue keyValue2 = obj2 as KeyValue;
-					string text2 = (keyValue2 != null) ? keyValue2.Key : Convert.ToString(obj2);
-					if (string.Compare(text2, vychozi, StringComparison.CurrentCultureIgnoreCase) == 0)
+					KeyValue keyValue = item as KeyValue;
+					string key = (keyValue != null) ? keyValue.Key : Convert.ToString(item);
+					if (string.Compare(key, vychozi, StringComparison.CurrentCultureIgnoreCase) == 0)
 					{
-						dgvCombo.Value = text2;
+						dgvCombo.Value = key;
 						return;
 					}
 				}
 			}
 			if (dgvCombo.Items.Count > 0)
 			{
-				KeyValue keyValue3 = dgvCombo.Items[0] as KeyValue;
-				string value = (keyValue3 != null) ? keyValue3.Key : Convert.ToString(dgvCombo.Items[0]);
-				dgvCombo.Value = value;
+				KeyValue keyValue = dgvCombo.Items[0] as KeyValue;
+				string key = (keyValue != null) ? keyValue.Key : Convert.ToString(dgvCombo.Items[0]);
+				dgvCombo.Value = key;
 			}
 		}
 
