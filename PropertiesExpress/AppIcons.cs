@@ -8,7 +8,7 @@ namespace PropertiesExpress
     {
 
 
-        public static Icon get_DocumentIcon(ReferencedFileDescriptor fd)
+        public static Icon GetDocumentIcon(ReferencedFileDescriptor fd)
         {
             switch (fd.DocumentType)
             {
@@ -33,18 +33,18 @@ namespace PropertiesExpress
             }
         }
 
-        public static Icon get_DocumentIcon(Document fd)
+        public static Icon GetDocumentIcon(Document fd)
         {
             switch (fd.DocumentType)
             {
                 case DocumentTypeEnum.kAssemblyDocumentObject:
-                    if (((object) fd as AssemblyDocument)?.ComponentDefinition.Type ==
+                    if ((fd as AssemblyDocument)?.ComponentDefinition.Type ==
                         ObjectTypeEnum.kWeldmentComponentDefinitionObject)
                         return Properties.Resources.InvWeldment;
                     else
                         return Properties.Resources.InvAssembly;
                 case DocumentTypeEnum.kPartDocumentObject:
-                    var pd = (object) fd as PartDocument;
+                    var pd = fd as PartDocument;
                     if (pd?.ComponentDefinition.Type == ObjectTypeEnum.kSheetMetalComponentDefinitionObject)
                         return Properties.Resources.InvSheetMetal;
                     else if (pd != null && pd.ComponentDefinition.IsContentMember)

@@ -28,7 +28,7 @@ namespace PropertiesExpress
     {
         private AssemblyDocument assyDocument;
         private AssemblyDocument m_oAsmDocMaster;
-        private BindingList x = new BindingList();
+        private BindingList bomRows = new BindingList();
 
         private AssyBomView()
         {
@@ -36,7 +36,7 @@ namespace PropertiesExpress
 
             dataGridView_Artikl.DoubleBuffered(true);
             Visible = false;
-            x.ListChanged += x_ListChanged;
+            bomRows.ListChanged += bomRows_ListChanged;
 
             DataGridViewImageColumn c = new DataGridViewImageColumn()
             {
@@ -80,30 +80,28 @@ namespace PropertiesExpress
             }
         }
 
-        private void x_ListChanged(object sender, ListChangedEventArgs e)
+        private void bomRows_ListChanged(object sender, ListChangedEventArgs e)
         {
             if (e.ListChangedType != ListChangedType.ItemAdded) return;
             var index = dataGridView_Artikl.Rows.Add();
             DataGridViewRow dgvR = dataGridView_Artikl.Rows[index];
-            dgvR.Cells[0].Value = (x[index].icon);
-            dgvR.ReadOnly = x[index].readOnly;
+            dgvR.Cells[0].Value = (bomRows[index].icon);
+            dgvR.ReadOnly = bomRows[index].readOnly;
             for (int ii = 1; ii < dataGridView_Artikl.Columns.Count; ii++)
             {
                 if (PropertiesExpress.properties[ii - 1].Name == "Material")
                 {
-                    if (x[index].InvPartDocument != null)
+                    if (bomRows[index].InvPartDocument != null)
                     {
                         var cell = dgvR.Cells[ii] as DataGridViewComboBoxCell;
                         if (cell == null)
                         {
-                            dgvR.Cells[ii].Value = (PropertiesExpress.properties[ii - 1].GetPropertyValue(x[index].pSets));
+                            dgvR.Cells[ii].Value = (PropertiesExpress.properties[ii - 1].GetPropertyValue(bomRows[index].pSets));
                             return;
                         }
                         cell.Items.AddRange(PropertiesExpress.MaterialList.ToArray());
-                        var s = PropertiesExpress.properties[ii - 1].GetPropertyValueString(x[index].pSets);
-
                         Static.SetComboBoxValue(cell,
-                            PropertiesExpress.properties[ii - 1].GetPropertyValueString(x[index].pSets));
+                            PropertiesExpress.properties[ii - 1].GetPropertyValueString(bomRows[index].pSets));
                         
                         continue;
                     }
@@ -114,14 +112,14 @@ namespace PropertiesExpress
                     continue;
                 }
                 dgvR.Cells[ii].Value = (InvProperty.GetPropertyValue(
-                    x[index].pSets[PropertiesExpress.properties[ii - 1].PropertySet],
+                    bomRows[index].pSets[PropertiesExpress.properties[ii - 1].PropertySet],
                     PropertiesExpress.properties[ii - 1].Name));
             }
         }
 
         ~AssyBomView()
         {
-            x.ListChanged -= x_ListChanged;
+            bomRows.ListChanged -= bomRows_ListChanged;
         }
 
         public AssyBomView(Document documentObject) : this()
@@ -147,9 +145,9 @@ namespace PropertiesExpress
         public bool AssyBomCheck()
         {
             AssyBomViewRow assyRow = new AssyBomViewRow();
-            assyRow.ikona = AppIcons.get_DocumentIcon(assyDocument as Document);
+            assyRow.ikona = AppIcons.GetDocumentIcon(assyDocument as Document);
             assyRow.pSets = assyDocument.PropertySets;
-            x.Add(assyRow);
+            bomRows.Add(assyRow);
 
             BOM oBOM;
             if (assyDocument.ComponentDefinition.RepresentationsManager.ActiveLevelOfDetailRepresentation
@@ -216,9 +214,9 @@ namespace PropertiesExpress
                         if (!string.IsNullOrEmpty(document.File.FullFileName))
                             if (Static.IsFileReadOnly(document.File.FullFileName))
                                 continue;
-                        assyRow.ikona = AppIcons.get_DocumentIcon(document);
+                        assyRow.ikona = AppIcons.GetDocumentIcon(document);
                         assyRow.pSets = pS;
-                        x.Add(assyRow);
+                        bomRows.Add(assyRow);
                     }
                 }
                 else
@@ -228,7 +226,7 @@ namespace PropertiesExpress
                         var virt = (VirtualComponentDefinition) oDef;
                         assyRow.ikona = Properties.Resources._virtual;
                         assyRow.pSets = virt.PropertySets;
-                        x.Add(assyRow);
+                        bomRows.Add(assyRow);
                     }
                     else
                     {
@@ -250,16 +248,16 @@ namespace PropertiesExpress
                                 if (!string.IsNullOrEmpty(dPart.File.FullFileName))
                                     if (Static.IsFileReadOnly(dPart.File.FullFileName) && dPart.FileSaveCounter != 0)
                                     {
-                                        assyRow.ikona = AppIcons.get_DocumentIcon(dc);
+                                        assyRow.ikona = AppIcons.GetDocumentIcon(dc);
                                         assyRow.readOnly = true;
                                         assyRow.pSets = dc.PropertySets;
-                                        x.Add(assyRow);
+                                        bomRows.Add(assyRow);
                                         continue;
                                     }
                             }
-                            assyRow.ikona = AppIcons.get_DocumentIcon(dc);
+                            assyRow.ikona = AppIcons.GetDocumentIcon(dc);
                             assyRow.pSets = dc.PropertySets;
-                            x.Add(assyRow);
+                            bomRows.Add(assyRow);
                         }
                         if (dc.DocumentType == DocumentTypeEnum.kAssemblyDocumentObject)
                         {
@@ -269,9 +267,9 @@ namespace PropertiesExpress
                                     if (Static.IsFileReadOnly(oAssyDoc.File.FullFileName) &&
                                         oAssyDoc.FileSaveCounter != 0)
                                         continue;
-                            assyRow.ikona = AppIcons.get_DocumentIcon(dc);
+                            assyRow.ikona = AppIcons.GetDocumentIcon(dc);
                             assyRow.pSets = dc.PropertySets;
-                            x.Add(assyRow);
+                            bomRows.Add(assyRow);
                         }
                     }
                 }
@@ -282,43 +280,43 @@ namespace PropertiesExpress
 
         private void button_Ok_Click(object sender, EventArgs e)
         {
-            for (var i = 0; i < x.Count; i++)
+            for (var i = 0; i < bomRows.Count; i++)
             {
-                if (x[i].readOnly) continue;
+                if (bomRows[i].readOnly) continue;
                 var dgvr = dataGridView_Artikl.Rows[i];
                 List errorString = new List();
                 for (var ii = 1; ii < dataGridView_Artikl.Columns.Count; ii++)
                 {
-                    if (x[i].InvPartDocument != null)
+                    if (bomRows[i].InvPartDocument != null)
                         if (PropertiesExpress.properties[ii - 1].Name == "Material")
                         {
                             Asset mnew;
                             try
                             {
-                                mnew = x[i].InvPartDocument.MaterialAssets[dgvr.Cells[ii].Value];
+                                mnew = bomRows[i].InvPartDocument.MaterialAssets[dgvr.Cells[ii].Value];
                             }
                             catch (Exception)
                             {
-                                mnew = PropertiesExpress.MaterialAsset[dgvr.Cells[ii].Value].CopyTo(x[i].InvPartDocument,
+                                mnew = PropertiesExpress.MaterialAsset[dgvr.Cells[ii].Value].CopyTo(bomRows[i].InvPartDocument,
                                     System.Type.Missing);
                             }
                             try
                             {
-                                if (x[i].InvPartDocument.ActiveMaterial == mnew)
+                                if (bomRows[i].InvPartDocument.ActiveMaterial == mnew)
                                     continue;
-                                x[i].InvPartDocument.ActiveMaterial = mnew;
+                                bomRows[i].InvPartDocument.ActiveMaterial = mnew;
                             }
                             catch (Exception)
                             {
                                 errorString.Add(string.Format(Properties.Resources.MaterialError,
-                                    Path.GetFileName(x[i].InvPartDocument.FullFileName)));
+                                    Path.GetFileName(bomRows[i].InvPartDocument.FullFileName)));
                             }
-                            x[i].InvPartDocument.Update();
+                            bomRows[i].InvPartDocument.Update();
                             continue;
                         }
-                    PropertiesExpress.properties[ii - 1].Copy().Create(x[i].pSets);
+                    PropertiesExpress.properties[ii - 1].Copy().Create(bomRows[i].pSets);
                     InvProperty.SetPropertyValue(
-                        x[i].pSets[PropertiesExpress.properties[ii - 1].PropertySet],
+                        bomRows[i].pSets[PropertiesExpress.properties[ii - 1].PropertySet],
                         PropertiesExpress.properties[ii - 1].Name, dgvr.Cells[ii].Value);
                 }
                 if (errorString.Count > 0)
@@ -337,7 +335,7 @@ namespace PropertiesExpress
 
         private void AssyBomView_FormClosed(object sender, FormClosedEventArgs e)
         {
-            x?.Clear();
+            bomRows?.Clear();
             m_oAsmDocMaster?.Close(false);
             GC.Collect();
         }
@@ -438,10 +436,10 @@ namespace PropertiesExpress
 
         internal bool readOnly
         {
-            get { return n; }
-            set { n = value; }
+            get { return isReadOnly; }
+            set { isReadOnly = value; }
         }
 
-        private bool n;
+        private bool isReadOnly;
     }
 }

@@ -46,7 +46,7 @@ namespace PropertiesExpress
         {
             partDocument = pd;
             oPropSets = partDocument.PropertySets;
-            pictureBox1.Image = AppIcons.get_DocumentIcon(partDocument).ToBitmap();
+            pictureBox1.Image = AppIcons.GetDocumentIcon(partDocument).ToBitmap();
             label3.Text = string.IsNullOrEmpty(partDocument.File.FullFileName)
                 ? partDocument.DisplayName
                 : Path.GetFileName(partDocument.File.FullFileName);
@@ -101,7 +101,7 @@ namespace PropertiesExpress
             }
             partDocument = documentObject as PartDocument;
             oPropSets = documentObject.PropertySets;
-            pictureBox1.Image = AppIcons.get_DocumentIcon(documentObject).ToBitmap();
+            pictureBox1.Image = AppIcons.GetDocumentIcon(documentObject).ToBitmap();
 
             if (string.IsNullOrEmpty(documentObject.File.FullFileName))
             {

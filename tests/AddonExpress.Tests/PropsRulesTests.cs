@@ -135,7 +135,7 @@ namespace AddonExpress.Tests
             Assert.Equal(new[] { "Tento prikaz je pouze pro soucasti" }, shown);
             using (new ImportPart(top)) { }
             var missing = new HostValue("ReferencedFileDescriptor") { ["DocumentType"] = "kPartDocumentObject", ["ReferencedDocument"] = null };
-            Assert.NotNull(AppIcons.get_DocumentIcon(TestHost.As<Inventor.ReferencedFileDescriptor>(missing)));
+            Assert.NotNull(AppIcons.GetDocumentIcon(TestHost.As<Inventor.ReferencedFileDescriptor>(missing)));
         }
     }
 }
