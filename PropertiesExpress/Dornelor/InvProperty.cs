@@ -81,8 +81,7 @@ namespace Dornelor
 				{
 					return;
 				}
-				string text = value.Replace('<', '[');
-				this.ExpressionString = text.Replace('>', ']');
+				this.ExpressionString = value.Replace('<', '[').Replace('>', ']');
 			}
 		}
 
@@ -225,11 +224,11 @@ namespace Dornelor
 			string name = this.SysType.Name;
 			if (name != null)
 			{
-				if (!(name == "String"))
+				if (name != "String")
 				{
-					if (!(name == "Double"))
+					if (name != "Double")
 					{
-						if (!(name == "Int32"))
+						if (name != "Int32")
 						{
 							if (name == "DateTime")
 							{
@@ -360,7 +359,7 @@ namespace Dornelor
 		public string GetPropertyValueString(PropertySets pSets)
 		{
 			Property property = GetProperty(pSets[this.PropertySet], this.Name);
-			return Convert.ToString((property != null) ? Convert.ToString(property.Value) : string.Empty);
+			return (property != null) ? Convert.ToString(property.Value) : string.Empty;
 		}
 
 		public static string GetPropertyValueString(PropertySet invPropertySet, string propertyName)
