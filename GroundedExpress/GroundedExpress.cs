@@ -41,9 +41,9 @@ namespace GroundedExpress
 
         private static void SetGrounded(ComponentOccurrences asmOccurrences)
         {
-            var leaves = asmOccurrences.Cast<ComponentOccurrence>().Where(oOccurrence => !oOccurrence.ReferencedDocumentDescriptor.ReferenceMissing);
+            var resolvedOccurrences = asmOccurrences.Cast<ComponentOccurrence>().Where(oOccurrence => !oOccurrence.ReferencedDocumentDescriptor.ReferenceMissing);
 
-            foreach (ComponentOccurrence oCompOccurrence in leaves)
+            foreach (ComponentOccurrence oCompOccurrence in resolvedOccurrences)
             {
                 if (oCompOccurrence.Definition.Type == ObjectTypeEnum.kAssemblyComponentDefinitionObject)
                 {

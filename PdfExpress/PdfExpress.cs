@@ -108,19 +108,19 @@ namespace PdfExpress {
     }
 
     /// <summary>
-    /// Expects docx to be null on entry. Open documents are matched by exact full-path string, and
+    /// Expects drawingDocument to be null on entry. Open documents are matched by exact full-path string, and
     /// the last match wins; returns true only when it opened the drawing itself, which tells the
     /// caller to close it.
     /// </summary>
-    private bool GetDocument(Inventor.Application invApplication, string drawing, ref Inventor.Document docx) {
+    private bool GetDocument(Inventor.Application invApplication, string drawing, ref Inventor.Document drawingDocument) {
       bool isOpen = false;
 
       foreach (Inventor.Document doc in invApplication.Documents) {
-        if (doc.File.FullFileName == drawing) docx = doc;
+        if (doc.File.FullFileName == drawing) drawingDocument = doc;
       }
 
-      if (docx == null) {
-        docx = invApplication.Documents.Open(drawing,m_visible);
+      if (drawingDocument == null) {
+        drawingDocument = invApplication.Documents.Open(drawing,m_visible);
         isOpen = true;
       }
       return isOpen;

@@ -194,10 +194,10 @@ namespace PropertiesExpress
                 var assyRow = new AssyBomViewRow();
                 if (oDef == null)
                 {
-                    var dic = oBomRow.ReferencedFileDescriptor.ReferencedFile.AvailableDocuments as DocumentsEnumerator;
-                    if (dic != null)
+                    var availableDocuments = oBomRow.ReferencedFileDescriptor.ReferencedFile.AvailableDocuments as DocumentsEnumerator;
+                    if (availableDocuments != null)
                     {
-                        var documents = dic.GetEnumerator();
+                        var documents = availableDocuments.GetEnumerator();
                         if (documents.Current == null)
                             documents.MoveNext();
                         var document = documents.Current as Document;
@@ -357,10 +357,10 @@ namespace PropertiesExpress
             textBox.TextChanged += (object o, EventArgs args) =>
             {
                 if (dataGridView_Artikl.SelectedCells.Count <= 0) return;
-                foreach (DataGridViewCell i in dataGridView_Artikl.SelectedCells)
-                    if (i.RowIndex != dataGridView_Artikl.CurrentCell.RowIndex ||
-                        i.ColumnIndex != dataGridView_Artikl.CurrentCell.ColumnIndex)
-                        i.Value = textBox.Text;
+                foreach (DataGridViewCell cell in dataGridView_Artikl.SelectedCells)
+                    if (cell.RowIndex != dataGridView_Artikl.CurrentCell.RowIndex ||
+                        cell.ColumnIndex != dataGridView_Artikl.CurrentCell.ColumnIndex)
+                        cell.Value = textBox.Text;
             };
         }
         private void ComboBoxOnDropDown(object sender, EventArgs eventArgs)
@@ -386,9 +386,9 @@ namespace PropertiesExpress
         private void dataGridView_Artikl_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
         {
             if (e.KeyCode == Keys.Delete && dataGridView_Artikl.SelectedCells.Count > 0)
-                foreach (DataGridViewCell rct in dataGridView_Artikl.SelectedCells)
-                    if (!rct.ReadOnly && !(rct is DataGridViewComboBoxCell))
-                        rct.Value = rct.DefaultNewRowValue ?? string.Empty;
+                foreach (DataGridViewCell cell in dataGridView_Artikl.SelectedCells)
+                    if (!cell.ReadOnly && !(cell is DataGridViewComboBoxCell))
+                        cell.Value = cell.DefaultNewRowValue ?? string.Empty;
 
             if (e.Control && e.KeyCode == Keys.C)
             {
@@ -403,18 +403,18 @@ namespace PropertiesExpress
                 if (dataObj.GetDataPresent(DataFormats.UnicodeText))
                 {
                     var val = dataObj.GetData(DataFormats.UnicodeText);
-                    foreach (var mk in dataGridView_Artikl.SelectedCells)
+                    foreach (var cell in dataGridView_Artikl.SelectedCells)
                     {
-                        ((DataGridViewCell) mk).Value = val;
+                        ((DataGridViewCell) cell).Value = val;
                     }
                     return;
                 }
                 if (dataObj.GetDataPresent(DataFormats.Text))
                 {
                     var val = (string) dataObj.GetData(DataFormats.StringFormat);
-                    foreach (var mk in dataGridView_Artikl.SelectedCells)
+                    foreach (var cell in dataGridView_Artikl.SelectedCells)
                     {
-                        ((DataGridViewCell) mk).Value = val;
+                        ((DataGridViewCell) cell).Value = val;
                     }
                 }
             }

@@ -196,13 +196,13 @@ namespace PropertiesExpress
 
                 if (prop.Name == "Material")
                 {
-                    var stat = new DataGridViewComboBoxCell();
-                    dataGridView_Artikl.Rows[i].Cells[new_value.Index] = stat;
+                    var materialCell = new DataGridViewComboBoxCell();
+                    dataGridView_Artikl.Rows[i].Cells[new_value.Index] = materialCell;
                     var item = PropertiesExpress.MaterialList.ToArray();
-                    stat.Items.AddRange(item);
+                    materialCell.Items.AddRange(item);
                     if (partDocument != null)
                     {
-                        Static.SetComboBoxValue(stat,partDocument.ActiveMaterial.DisplayName);
+                        Static.SetComboBoxValue(materialCell,partDocument.ActiveMaterial.DisplayName);
                     }
                 }
 
