@@ -271,11 +271,11 @@ namespace PropertiesExpress
         /// <summary>
         /// Znovunačtení browser - panelu (nutné u MultiDoc nastavení)
         /// </summary>
-        /// <param name="id"></param>
-        public static void RefreshPane(Inventor.Document id)
+        /// <param name="document"></param>
+        public static void RefreshPane(Inventor.Document document)
         {
             // Na panelu Práce je nově otevřený soubor se nenačte, dokud se neklikne na browser. Tady se tomu zabraňuje. 
-            foreach (Inventor.BrowserPane panel in id.BrowserPanes)
+            foreach (Inventor.BrowserPane panel in document.BrowserPanes)
             {
                 // Only these two named panes are refreshed; all other panes of the document are
                 // skipped.
@@ -290,9 +290,9 @@ namespace PropertiesExpress
                         // If the refresh fails, the active document's panes are refreshed instead.
                         // The comparison with the active document stops the recursion there, so
                         // each failing pane adds at most one extra level.
-                        var app = id.File.Application as Inventor.Application;
+                        var app = document.File.Application as Inventor.Application;
 
-                        if (app != null && id != app.ActiveDocument)
+                        if (app != null && document != app.ActiveDocument)
                         {
                             RefreshPane(app.ActiveDocument);
                         }
